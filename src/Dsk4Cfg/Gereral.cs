@@ -10,12 +10,12 @@ namespace Dsk4Cfg
         public static int nMinSplitter = 180;
         public static Size szMinWin = new System.Drawing.Size(800, 600); 
 
-        public static string g_strAppPath = @".\";
-        public static string g_strAppSkinPath = "skin\\";
+        public static string g_strAppPath = @"./";
+        public static string g_strAppSkinPath = "skin/";
 
         public static bool LoadCfg()
         {
-            g_strAppSkinPath = g_strAppPath + @"skin\";
+            g_strAppSkinPath = g_strAppPath + @"skin/";
 
             return true;
         }
@@ -40,21 +40,21 @@ namespace Dsk4Cfg
                 case 1: // DishSort
                     try
                     {
-                        return Image.FromFile(g_strAppPath + @"dishsort\" + strName + @".png");
+                        return Image.FromFile(g_strAppPath + @"dishsort/" + strName + @".png");
                     }
                     catch (FileNotFoundException) {}
                     break;
                 case 2: // Dish
                     try
                     {
-                        return Image.FromFile(g_strAppPath + @"dish\" + strName + @".png");
+                        return Image.FromFile(g_strAppPath + @"dish/" + strName + @".png");
                     }
                     catch (FileNotFoundException) {}
                     break;
                 case 3: // KeFang
                     try
                     {
-                        return Image.FromFile(g_strAppPath + @"kefang\" + strName + @".png");
+                        return Image.FromFile(g_strAppPath + @"kefang/" + strName + @".png");
                     }
                     catch (FileNotFoundException) {}
                     break;
@@ -64,17 +64,17 @@ namespace Dsk4Cfg
 
         public static string GetDishSortImgPath()
         {
-            return g_strAppPath + @"dishsort\";
+            return g_strAppPath + @"dishsort/";
         }
 
         public static string GetDishImgPath()
         {
-            return g_strAppPath + @"dish\";
+            return g_strAppPath + @"dish/";
         }
 
         public static string GetKFImgPath()
         {
-            return g_strAppPath + @"kefang\";
+            return g_strAppPath + @"kefang/";
         }
 
         public static void ExitCfg()
