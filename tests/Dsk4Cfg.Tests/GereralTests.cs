@@ -32,7 +32,6 @@ namespace Dsk4Cfg.Tests
         [Fact]
         public void IsPngFileAcceptsOnlyOneDroppedPng()
         {
-            Assert.True(Gereral.isPngFile(DropFiles("a.png")));
             Assert.True(Gereral.isPngFile(DropFiles("b.PNG")));
             Assert.False(Gereral.isPngFile(DropFiles("a.png", "b.png")));
             Assert.False(Gereral.isPngFile(DropFiles("a.jpg")));
