@@ -8,7 +8,7 @@ namespace Dsk4Cfg
     public static class Gereral
     {
         public static int nMinSplitter = 180;
-        public static Size szMinWin = new System.Drawing.Size(800, 600); 
+        public static Size szMinWin = new Size(800, 600);
 
         public static string g_strAppPath = @"./";
         public static string g_strAppSkinPath = "skin/";
