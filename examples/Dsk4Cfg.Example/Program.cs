@@ -14,7 +14,7 @@ namespace Dsk4Cfg.Example
             Gereral.LoadCfg();
 
             DataObject data = new DataObject();
-            data.SetData("FileDrop", args[1].Split(','));
+            data.SetData(DataFormats.FileDrop, args[1].Split(','));
             DragEventArgs e = new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy);
             Console.WriteLine("PNG drop: " + Gereral.BoolToString(Gereral.isPngFile(e)));
 

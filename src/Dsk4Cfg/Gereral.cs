@@ -22,9 +22,9 @@ namespace Dsk4Cfg
 
         public static bool isPngFile(DragEventArgs e)
         {
-            if (e.Data.GetDataPresent("FileDrop"))
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
             {
-                string[] data = (string[])e.Data.GetData("FileDrop");
+                string[] data = (string[])e.Data.GetData(DataFormats.FileDrop);
                 if ((data.Length == 1) && data[0].EndsWith(".png", StringComparison.OrdinalIgnoreCase))
                 {
                     return true;

@@ -25,7 +25,7 @@ namespace Dsk4Cfg.Tests
         static DragEventArgs DropFiles(params string[] files)
         {
             DataObject data = new DataObject();
-            data.SetData("FileDrop", files);
+            data.SetData(DataFormats.FileDrop, files);
             return Drop(data);
         }
 
